@@ -17,6 +17,7 @@ namespace MoviePedia
         public App()
         {
             InitializeComponent();
+            new Xamarin.CommunityToolkit.Initializer.XCTInitCaller().CallInit();
 
             SyncfusionLicenseProvider.RegisterLicense("YOUR_SYNCFUSION_LICENSE_KEY");
             CrossMTAdmob.Current.UserPersonalizedAds = true;
@@ -26,7 +27,7 @@ namespace MoviePedia
             Models.Ads.IsVisible = true;
 
             //we need to initialize the resource manager so it knows what strings to use and the current culture for localization
-            LocalizationResourceManager.Current.Init(Resources.AppResources.ResourceManager);
+            LocalizationResourceManager.Current.Init(MoviePedia.Resources.AppResources.ResourceManager);
             // Culture and theme are applied before the shell is created, so its first pages render
             // with the saved settings.
             initDB();
@@ -41,6 +42,7 @@ namespace MoviePedia
             LocalizationResourceManager.Current.CurrentCulture = CultureInfo.GetCultureInfo(Preferences.Get("language", "en"));
             // Dark mode defaults to true, matching the DarkTheme merged in App.xaml.
             SettingViewModel.ApplyTheme(Preferences.Get("darkmode", true));
+            SettingViewModel.ApplyDirectionStyles(LocalizationResourceManager.Current.CurrentCulture.TextInfo.IsRightToLeft);
         }
         protected override void OnStart()
         {

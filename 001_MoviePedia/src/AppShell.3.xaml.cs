@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace MoviePedia
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : Shell
     {
     }

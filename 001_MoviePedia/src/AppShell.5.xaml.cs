@@ -6,7 +6,6 @@ using MoviePedia.Views.Person;
 
 namespace MoviePedia
 {
-    [XamlCompilation (XamlCompilationOptions.Compile)]
     public partial class AppShell : Xamarin.Forms.Shell
     {
         private static View CreateFlyoutHeader()

@@ -1,15 +1,15 @@
 namespace MoviePedia
 {
     using System;
+    using MoviePedia.Views;
     using MoviePedia.Views.Movies;
     using MoviePedia.Views.Person;
-    using MoviePedia.Views.Settings;
     using MoviePedia.Views.TvShows;
-    using MoviePedia.Views.User;
     using Xamarin.CommunityToolkit.Extensions;
     using Xamarin.Forms;
     using Xamarin.Forms.Internals;
     using Xamarin.Forms.Xaml;
+    using MyMessagingCenter = Xamarin.Forms.MessagingCenter;
 
     public partial class AppShell : Shell
     {
@@ -23,10 +23,18 @@ namespace MoviePedia
                 DisplayAlert("Credentials Error", message, "OK");
             });
 #endif
+            // The shell's items and BaseStyle come first: the XAML's styles are BasedOn BaseStyle.
+            InitializeShell();
             InitializeComponent();
+            MenuItemTemplate = CreateMenuItemTemplate();
+            FlyoutHeader = CreateFlyoutHeader();
+            FlyoutFooter = CreateFlyoutFooter();
+
+            // Lets GoToAsync("home/toprated") open the movies' TopRatedPage.
+            Routing.RegisterRoute ("home/toprated", typeof (Views.Movies.TopRatedPage));
         }
 
-        private void InitializeComponent()
+        private void InitializeShell()
         {
             var nameScope = NameScope.GetNameScope(this) ?? new NameScope();
             NameScope.SetNameScope(this, nameScope);
@@ -80,7 +88,7 @@ namespace MoviePedia
             var settingsItem = new MenuItem();
             settingsItem.SetBinding(MenuItem.TextProperty, Translate("Settings"));
             settingsItem.IsDestructive = true;
-            settingsItem.IconImageSource = (ImageSource)FindResource("Sliders");
+            settingsItem.IconImageSource = CreateIcon("Sliders");
             settingsItem.Clicked += Settings_Clicked;
             Items.Add(settingsItem);
         }
@@ -91,7 +99,7 @@ namespace MoviePedia
             {
                 Route = route,
                 Style = (Style)FindResource("BaseStyle"),
-                Icon = (ImageSource)FindResource(iconKey),
+                Icon = CreateIcon(iconKey),
                 FlyoutDisplayOptions = FlyoutDisplayOptions.AsSingleItem
             };
             item.SetBinding(BaseShellItem.TitleProperty, Translate(title));
@@ -104,13 +112,24 @@ namespace MoviePedia
             var content = new ShellContent { Route = route };
             content.SetBinding(BaseShellItem.TitleProperty, Translate(title));
             content.ContentTemplate = new DataTemplate(pageType);
+            content.Icon = CreateIcon(glyphKey);
+            return content;
+        }
 
+        // The resource keys hold glyph strings of the FontIcons font, drawn as font images.
+        private FontImageSource CreateIcon(string glyphKey)
+        {
             var icon = new FontImageSource();
             icon.SetDynamicResource(FontImageSource.ColorProperty, "Gray-600");
             icon.FontFamily = "FontIcons";
             icon.Glyph = (string)FindResource(glyphKey);
-            content.Icon = icon;
-            return content;
+            return icon;
+        }
+
+        private async void Settings_Clicked(object sender, EventArgs e)
+        {
+            FlyoutIsPresented = false;
+            await Navigation.PushAsync(new SettingPage());
         }
 
         private object FindResource(string key)

@@ -1,4 +1,3 @@
-using MoviePedia.CustomViews.TouchEffect;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;

@@ -15,6 +15,8 @@ namespace MoviePedia.Views
         public PersonPage(int id)
         {
             InitializeComponent();
+            ImagesList.ItemTemplate = CreateImageTemplate();
+            MovieRolesList.ItemTemplate = new DataTemplate(new MovieRoleTemplate().LoadDataTemplate);
             // Set after InitializeComponent so the XAML bindings already exist when the context
             // arrives.
             BindingContext = new PersonViewModel(id);

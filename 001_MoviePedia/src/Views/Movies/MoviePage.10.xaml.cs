@@ -10,15 +10,8 @@ using Syncfusion.XForms.Border;
 
 namespace MoviePedia.Views.Movies
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MoviePage : ContentPage
     {
-        public MoviePage()
-        {
-            InitializeComponent();
-            this.BindingContext = new MovieViewModel();
-        }
-        
 		/// <summary>
 		/// Builds one grid tile per film; each call returns a new element tree, so tiles never
 		/// share views or bindings.

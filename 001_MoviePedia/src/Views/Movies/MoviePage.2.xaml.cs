@@ -9,14 +9,19 @@ using Xamarin.Forms.Xaml;
 
 namespace MoviePedia.Views.Movies
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MoviePage : ContentPage
     {
         /// <summary>
         /// Builds the page in code; every binding path is relative to BindingContext, so it must
         /// expose Movie, the lists, IsFavourite, IsBusy and the commands.
         /// </summary>
-        private void InitializeComponent()
+        private MoviePage moviePage;
+        private SfButton backButton;
+        private SfButton favouriteButton;
+        private MTAdView myAds;
+        private SfListView ResultsListView;
+
+        private void InitializeLayout()
         {
             moviePage = this;
 
@@ -52,6 +57,11 @@ namespace MoviePedia.Views.Movies
             var trailersList = CreateList("TrailerMoviesList", "Name");
             var recommendationsList = CreateList("RecommendationsMoviesList", "Title");
             var similarsList = CreateList("SimilarsMoviesList", "Title");
+            genresList.ItemTemplate = (DataTemplate)Resources["loadDataTemplate"];
+            ResultsListView = castList;
+            trailersList.ItemTemplate = new DataTemplate(new x().LoadDataTemplate);
+            recommendationsList.ItemTemplate = CreateSearchMovieTemplate();
+            similarsList.ItemTemplate = new DataTemplate(LoadDataTemplate);
 
             var busyIndicator = new ActivityIndicator();
             busyIndicator.SetBinding(ActivityIndicator.IsRunningProperty, "IsBusy");

@@ -16,7 +16,9 @@ namespace MoviePedia.Views.Movies
         /// </summary>
         public MoviePage()
         {
+            // The XAML holds the genre chip template; MoviePage.2 builds the page in code.
             InitializeComponent();
+            InitializeLayout();
             ResultsListView.ItemTemplate = new DataTemplate(() =>
             {
                 // The star row gives the photo all remaining height, while the two auto rows size
@@ -94,6 +96,7 @@ namespace MoviePedia.Views.Movies
 
                 return grid;
             });
+            this.BindingContext = new MovieViewModel();
         }
     }
 }

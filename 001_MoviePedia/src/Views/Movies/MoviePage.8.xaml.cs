@@ -1,5 +1,4 @@
 using MoviePedia.PageViewModels;
-using MoviePedia.ViewModels;
 using Syncfusion.XForms.Border;
 using System;
 using System.Linq;
@@ -9,11 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace MoviePedia.Views.Movies
 {
-#if DEBUG
-    [XamlCompilation(XamlCompilationOptions.Skip)]
-#else
-[XamlCompilation(XamlCompilationOptions.Compile)]
-#endif
     public partial class MoviePage : ContentPage
     {
         MovieViewModel movieViewModel;

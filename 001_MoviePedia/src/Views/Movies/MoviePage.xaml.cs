@@ -11,10 +11,8 @@ namespace MoviePedia.Views.Movies
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MoviePage : ContentPage
     {
-        public MoviePage(int id)
+        public MoviePage(int id) : this()
         {
-
-            InitializeComponent();
 
             // Each page owns a fresh view model for this movie id.
             this.BindingContext = new MovieViewModel(id);

@@ -2,23 +2,20 @@ using System;
 
 using MoviePedia.Models;
 using MoviePedia.PageViewModels;
-using MoviePedia.Resx;
 using MoviePedia.Services;
-using Plugin.Connectivity;
 using Syncfusion.XForms.Border;
+using TMDbLib.Objects.Search;
 using TMDbLib.Objects.TvShows;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace MoviePedia.Views.TvShows
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TvShowPage : ContentPage
     {
-        public TvShowPage(SearchTvShow tvShow)
+        public TvShowPage(SearchTv tvShow) : this()
         {
-            InitializeComponent();
-            BindingContext = new TvShowPageViewModel(tvShow);
+            BindingContext = new TvShowViewModel(tvShow);
             AdsView.Show();
         }
 

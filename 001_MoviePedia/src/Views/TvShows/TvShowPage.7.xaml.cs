@@ -1,14 +1,11 @@
 using System.Runtime.CompilerServices;
-using MoviePedia.Resx;
 using MoviePedia.Services;
-using MoviePedia.ViewModels.TvShows;
 using TMDbLib.Objects.TvShows;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace MoviePedia.Views.TvShows
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TvShowPage : ContentPage
     {
         /// <summary>
@@ -18,6 +15,13 @@ namespace MoviePedia.Views.TvShows
         {
             // Builds the XAML-defined elements; named elements are null until this runs.
             InitializeComponent();
+            // The lists' item templates are built in code.
+            GenresList.ItemTemplate = CreateNameTemplate();
+            SeasonsList.ItemTemplate = CreateSeasonTemplate();
+            CastList.ItemTemplate = new DataTemplate(new CastMemberTemplate().LoadDataTemplate);
+            VideosList.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            RecommendationsList.ItemTemplate = CreateTvShowItemTemplate();
+            SimilarList.ItemTemplate = CreateTvShowItemTemplate();
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using MoviePedia.Models.IMDbJSON;
 using MoviePedia.PageViewModels;
-using Syncfusion.SfListView.XForms;
 using Syncfusion.XForms.Border;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -10,11 +8,6 @@ namespace MoviePedia.Views.TvShows
 {
     public partial class TvShowPage : ContentPage
     {
-        public TvShowPage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateTvShowItemTemplate()
         {
             return new DataTemplate(() =>

@@ -11,11 +11,10 @@ namespace MoviePedia.Views.TvShows
         /// <summary>
         /// id selects which TV show the view model loads.
         /// </summary>
-        public TvShowPage(int id)
+        public TvShowPage(int id) : this()
         {
-            // Must run before setting BindingContext so the XAML-built controls exist when
-            // bindings resolve against the view model.
-            InitializeComponent();
+            // The shared constructor has built the XAML's controls, so bindings resolve against
+            // the view model as soon as it is set.
             BindingContext = new TvShowViewModel(id);
         }
 

@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+
+namespace MoviePedia.Controls
+{
+    /// <summary>
+    /// A grid whose background animates when it is tapped, if Tapped is set.
+    /// </summary>
+    public class TapAnimationGrid : Grid
+    {
+        public static readonly BindableProperty TappedProperty =
+            BindableProperty.Create(nameof(Tapped), typeof(bool), typeof(TapAnimationGrid), false);
+
+        public bool Tapped
+        {
+            get => (bool)GetValue(TappedProperty);
+            set => SetValue(TappedProperty, value);
+        }
+    }
+}
