@@ -3,6 +3,7 @@ using Android.Views;
 using MoviePedia.Droid.Dependencys;
 using MoviePedia.Services;
 using Plugin.CurrentActivity;
+[assembly: Xamarin.Forms.Dependency(typeof(MoviePedia.Droid.Dependencys.LayoutRenderer))]
 
 namespace MoviePedia.Droid.Dependencys
 {
