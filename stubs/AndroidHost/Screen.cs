@@ -370,7 +370,7 @@ namespace AndroidHost
                     Line(depth, Number(button, button.SendClicked) + " button " + Q(button.Text));
                     return;
                 case SfButton sfButton:
-                    Line(depth, Number(sfButton, sfButton.RaiseClicked) + " button " + Q(sfButton.Text));
+                    Line(depth, Number(sfButton, sfButton.RaiseClicked) + " button " + Q(sfButton.Text) + (sfButton.IsChecked ? " (checked)" : ""));
                     return;
                 case Entry or Editor:
                     var input = (InputView)element;
@@ -403,6 +403,10 @@ namespace AndroidHost
                     if (image.Source is FileImageSource file)
                     {
                         Line(depth, "image " + file.File);
+                    }
+                    else if (image.Source is UriImageSource { Uri: not null } uri)
+                    {
+                        Line(depth, "image " + uri.Uri);
                     }
                     return;
                 case ItemsView itemsView:

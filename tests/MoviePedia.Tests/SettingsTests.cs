@@ -1,0 +1,72 @@
+using System.Linq;
+using Android.OS;
+using MoviePedia.Themes;
+using Xamarin.Forms;
+using Xunit;
+
+namespace MoviePedia.Tests
+{
+    public class SettingsTests : AppTest
+    {
+        [Fact]
+        public void Defaults_EnglishDarkAndLeftToRight()
+        {
+            Start();
+            Assert.EndsWith("(LTR) ===", Header);
+            Do("menu");
+            Tap("] Settings");
+            Assert.StartsWith("=== SettingPage", Header);
+            Assert.Contains("picker: English* | العربية", Text);
+            Assert.Contains("switch on", Text);
+            Assert.Equal(1, Themes<DarkTheme>());
+        }
+
+        [Fact]
+        public void SavingArabicAndLight_AppliesAtOnce_SurvivesRestart_AndEnglishReturnsToLeftToRight()
+        {
+            Start();
+            Do("menu");
+            Tap("] Settings");
+            Do($"pick {Number("picker:")} العربية");
+            Do($"toggle {Number("switch on")}");
+            Tap("button \"Save\"");
+
+            Assert.EndsWith("(RTL) ===", Header);
+            Assert.Contains("label \"الإعدادات\"", Text);
+            Assert.Equal(1, Themes<LightTheme>());
+            Assert.Equal(0, Themes<DarkTheme>());
+            Assert.Equal(Color.White, MainLooper.Invoke(() => (Color)Application.Current.Resources["Gray-Bg"]));
+
+            Start();
+            Assert.EndsWith("(RTL) ===", Header);
+            Do("open Movies/Popular");
+            Assert.Contains("label \"←\"", Text);
+            Do("menu");
+            Assert.Contains("] أفلام", Text);
+            Tap("] الإعدادات");
+            Assert.Contains("picker: English | العربية*", Text);
+            Assert.Contains("switch off", Text);
+
+            Do($"pick {Number("picker:")} English");
+            Tap("button \"حفظ\"");
+            Assert.EndsWith("(LTR) ===", Header);
+            Assert.Contains("label \"Settings\"", Text);
+            Do("back");
+            Assert.Contains("label \"→\"", Text);
+        }
+
+        [Fact]
+        public void BackButton_ReturnsToThePageBefore()
+        {
+            Start();
+            Do("open People/Popular");
+            Do("menu");
+            Tap("] Settings");
+            Tap("button \"〈\"");
+            Assert.StartsWith("=== PopularPage", Header);
+        }
+
+        private static int Themes<T>() =>
+            MainLooper.Invoke(() => Application.Current.Resources.MergedDictionaries.OfType<T>().Count());
+    }
+}
