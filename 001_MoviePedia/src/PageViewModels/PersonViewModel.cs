@@ -28,7 +28,6 @@ namespace MoviePedia.PageViewModels
             await RunAsync(async client =>
             {
                 Person = await client.GetPersonAsync(Id, Language, PersonMethods.Images | PersonMethods.MovieCredits);
-                Title = Person.Name;
             });
         }
     }

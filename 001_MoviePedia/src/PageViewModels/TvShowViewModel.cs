@@ -18,7 +18,6 @@ namespace MoviePedia.PageViewModels
 
         public TvShowViewModel(SearchTv tvShow) : this(tvShow.Id)
         {
-            Title = tvShow.Name;
         }
 
         public int Id { get; }
@@ -35,7 +34,6 @@ namespace MoviePedia.PageViewModels
             {
                 TvShow = await client.GetTvShowAsync(Id,
                     TvShowMethods.Credits | TvShowMethods.Videos | TvShowMethods.Recommendations | TvShowMethods.Similar, Language);
-                Title = TvShow.Name;
             });
         }
     }
