@@ -256,7 +256,8 @@ namespace AndroidHost
                 title = ((ShellContent)content).Title;
             }
             var rtl = CrossCurrentActivity.Current.Activity?.Window.DecorView.LayoutDirection == Android.Views.LayoutDirection.Rtl;
-            text.AppendLine($"=== {page?.GetType().Name ?? "(no page)"} \"{title}\" ({(rtl ? "RTL" : "LTR")}) ===");
+            var background = page == null || page.BackgroundColor.IsDefault ? "" : ", background " + page.BackgroundColor.ToHex();
+            text.AppendLine($"=== {page?.GetType().Name ?? "(no page)"} \"{title}\" ({(rtl ? "RTL" : "LTR")}{background}) ===");
             if (shell != null && shell.FlyoutIsPresented)
             {
                 Flyout(shell);

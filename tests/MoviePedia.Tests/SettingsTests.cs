@@ -12,7 +12,7 @@ namespace MoviePedia.Tests
         public void Defaults_EnglishDarkAndLeftToRight()
         {
             Start();
-            Assert.EndsWith("(LTR) ===", Header);
+            Assert.Contains("(LTR, background #FF121212)", Header);
             Do("menu");
             Tap("] Settings");
             Assert.StartsWith("=== SettingPage", Header);
@@ -31,14 +31,14 @@ namespace MoviePedia.Tests
             Do($"toggle {Number("switch on")}");
             Tap("button \"Save\"");
 
-            Assert.EndsWith("(RTL) ===", Header);
+            Assert.Contains("(RTL, background #FFFFFFFF)", Header);
             Assert.Contains("label \"الإعدادات\"", Text);
             Assert.Equal(1, Themes<LightTheme>());
             Assert.Equal(0, Themes<DarkTheme>());
             Assert.Equal(Color.White, MainLooper.Invoke(() => (Color)Application.Current.Resources["Gray-Bg"]));
 
             Start();
-            Assert.EndsWith("(RTL) ===", Header);
+            Assert.Contains("(RTL, background #FFFFFFFF)", Header);
             Do("open Movies/Popular");
             Assert.Contains("label \"←\"", Text);
             Do("menu");
@@ -49,7 +49,7 @@ namespace MoviePedia.Tests
 
             Do($"pick {Number("picker:")} English");
             Tap("button \"حفظ\"");
-            Assert.EndsWith("(LTR) ===", Header);
+            Assert.Contains("(LTR, background #FF121212)", Header);
             Assert.Contains("label \"Settings\"", Text);
             Do("back");
             Assert.Contains("label \"→\"", Text);
