@@ -49,7 +49,7 @@ namespace MoviePedia.Tests
 
             Do($"pick {Number("picker:")} English");
             Tap("button \"حفظ\"");
-            Assert.Contains("(LTR, background #FF121212)", Header);
+            Assert.Contains("(LTR, background #FFFFFFFF)", Header);
             Assert.Contains("label \"Settings\"", Text);
             Do("back");
             Assert.Contains("label \"→\"", Text);
