@@ -11,16 +11,16 @@ namespace MoviePedia.Views.Movies
 {
     public partial class MoviePage : ContentPage
     {
-        /// <summary>
-        /// Builds the page in code; every binding path is relative to BindingContext, so it must
-        /// expose Movie, the lists, IsFavourite, IsBusy and the commands.
-        /// </summary>
         private MoviePage moviePage;
         private SfButton backButton;
         private SfButton favouriteButton;
         private MTAdView myAds;
         private SfListView ResultsListView;
 
+        /// <summary>
+        /// Builds the page in code; every binding path is relative to BindingContext, so it must
+        /// expose Movie, the lists, IsFavourite, IsBusy and the commands.
+        /// </summary>
         private void InitializeLayout()
         {
             moviePage = this;
