@@ -1,7 +1,5 @@
 // Stand-in for Xamarin.CommunityToolkit's popups (BasePopup, Popup, ShowPopup): with no screen, shown popups are kept in PopupHost.Open.
-using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 
@@ -24,8 +22,6 @@ namespace Xamarin.CommunityToolkit.UI.Views
 
         public Size Size { get => (Size)GetValue(SizeProperty); set => SetValue(SizeProperty, value); }
 
-        public bool IsLightDismissEnabled { get; set; } = true;
-
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
@@ -36,30 +32,11 @@ namespace Xamarin.CommunityToolkit.UI.Views
         }
     }
 
-    public class PopupDismissedEventArgs : EventArgs
-    {
-        public PopupDismissedEventArgs(object result)
-        {
-            Result = result;
-        }
-
-        public object Result { get; }
-    }
-
     public class Popup : BasePopup
     {
-        private readonly TaskCompletionSource<object> result = new TaskCompletionSource<object>();
-
-        public event EventHandler<PopupDismissedEventArgs> Dismissed;
-
-        /// <summary>Completes when the popup is dismissed, with the value given to Dismiss.</summary>
-        public Task<object> Result => result.Task;
-
         public void Dismiss(object result)
         {
             PopupHost.Open.Remove(this);
-            this.result.TrySetResult(result);
-            Dismissed?.Invoke(this, new PopupDismissedEventArgs(result));
         }
     }
 
@@ -78,12 +55,6 @@ namespace Xamarin.CommunityToolkit.Extensions
         {
             popup.Parent = Application.Current;
             PopupHost.Open.Add(popup);
-        }
-
-        public static Task<object> ShowPopupAsync(this INavigation navigation, Popup popup)
-        {
-            ShowPopup(navigation, popup);
-            return popup.Result;
         }
     }
 }

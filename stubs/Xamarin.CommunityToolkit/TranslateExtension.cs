@@ -11,8 +11,6 @@ namespace Xamarin.CommunityToolkit.Extensions
     {
         public string Text { get; set; }
 
-        public string StringFormat { get; set; }
-
         /// <summary>Needs no service provider (code passes null); the value follows the current culture.</summary>
         public BindingBase ProvideValue(IServiceProvider serviceProvider)
         {
@@ -20,8 +18,7 @@ namespace Xamarin.CommunityToolkit.Extensions
             {
                 Mode = BindingMode.OneWay,
                 Path = $"[{Text}]",
-                Source = LocalizationResourceManager.Current,
-                StringFormat = StringFormat
+                Source = LocalizationResourceManager.Current
             };
         }
 

@@ -1,13 +1,10 @@
-// Stand-in for Xamarin.CommunityToolkit's XCT.Init: there is nothing to set up, so it only marks the toolkit initialised.
+// Stand-in for Xamarin.CommunityToolkit's XCT.Init: with no platform renderers there is nothing to set up.
 namespace Xamarin.CommunityToolkit
 {
     public static class XCT
     {
-        public static bool IsInitialized { get; private set; }
-
         public static void Init()
         {
-            IsInitialized = true;
         }
     }
 }
