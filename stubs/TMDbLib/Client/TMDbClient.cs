@@ -36,8 +36,8 @@ namespace TMDbLib.Client
             _http = new HttpClient { BaseAddress = new Uri(root.TrimEnd('/') + "/3/") };
         }
 
-        public Task<SearchContainerWithDates<SearchMovie>> GetMovieNowPlayingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainerWithDates<SearchMovie>>("movie/now_playing", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMovieNowPlayingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/now_playing", cancellationToken, "language", language, "page", Page(page));
 
         public Task<SearchContainer<SearchMovie>> GetMoviePopularListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
             => GetAsync<SearchContainer<SearchMovie>>("movie/popular", cancellationToken, "language", language, "page", Page(page));
@@ -45,8 +45,8 @@ namespace TMDbLib.Client
         public Task<SearchContainer<SearchMovie>> GetMovieTopRatedListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
             => GetAsync<SearchContainer<SearchMovie>>("movie/top_rated", cancellationToken, "language", language, "page", Page(page));
 
-        public Task<SearchContainerWithDates<SearchMovie>> GetMovieUpcomingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainerWithDates<SearchMovie>>("movie/upcoming", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMovieUpcomingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/upcoming", cancellationToken, "language", language, "page", Page(page));
 
         public Task<SearchContainer<SearchMovie>> SearchMovieAsync(string query, string language, int page = 0, bool includeAdult = false, int year = 0, string region = null, int primaryReleaseYear = 0, CancellationToken cancellationToken = default)
             => GetAsync<SearchContainer<SearchMovie>>("search/movie", cancellationToken, "language", language, "page", Page(page), "query", query);

@@ -14,11 +14,7 @@ namespace TMDbLib.Objects.Search
         [JsonProperty("overview")] public string Overview { get; set; }
         [JsonProperty("release_date")] public DateTime? ReleaseDate { get; set; }
         [JsonProperty("vote_average")] public double VoteAverage { get; set; }
-        [JsonProperty("vote_count")] public int VoteCount { get; set; }
-        [JsonProperty("popularity")] public double Popularity { get; set; }
         [JsonProperty("poster_path")] public string PosterPath { get; set; }
-        [JsonProperty("backdrop_path")] public string BackdropPath { get; set; }
-        [JsonProperty("genre_ids")] public List<int> GenreIds { get; set; }
     }
 
     public class SearchTv
@@ -30,11 +26,7 @@ namespace TMDbLib.Objects.Search
         [JsonProperty("overview")] public string Overview { get; set; }
         [JsonProperty("first_air_date")] public DateTime? FirstAirDate { get; set; }
         [JsonProperty("vote_average")] public double VoteAverage { get; set; }
-        [JsonProperty("vote_count")] public int VoteCount { get; set; }
-        [JsonProperty("popularity")] public double Popularity { get; set; }
         [JsonProperty("poster_path")] public string PosterPath { get; set; }
-        [JsonProperty("backdrop_path")] public string BackdropPath { get; set; }
-        [JsonProperty("genre_ids")] public List<int> GenreIds { get; set; }
     }
 
     public class SearchPerson
@@ -43,17 +35,12 @@ namespace TMDbLib.Objects.Search
         [JsonProperty("name")] public string Name { get; set; }
         [JsonProperty("profile_path")] public string ProfilePath { get; set; }
         [JsonProperty("popularity")] public double Popularity { get; set; }
-        [JsonProperty("known_for_department")] public string KnownForDepartment { get; set; }
     }
 
     public class SearchTvSeason
     {
-        [JsonProperty("id")] public int Id { get; set; }
         [JsonProperty("name")] public string Name { get; set; }
         [JsonProperty("air_date")] public DateTime? AirDate { get; set; }
         [JsonProperty("poster_path")] public string PosterPath { get; set; }
-        [JsonProperty("season_number")] public int SeasonNumber { get; set; }
-        [JsonProperty("episode_count")] public int EpisodeCount { get; set; }
-        [JsonProperty("overview")] public string Overview { get; set; }
     }
 }
