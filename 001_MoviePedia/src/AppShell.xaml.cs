@@ -88,7 +88,7 @@ namespace MoviePedia
             var settingsItem = new MenuItem();
             settingsItem.SetBinding(MenuItem.TextProperty, Translate("Settings"));
             settingsItem.IsDestructive = true;
-            settingsItem.IconImageSource = CreateIcon("Sliders");
+            settingsItem.IconImageSource = (ImageSource)(string)FindResource("Sliders");
             settingsItem.Clicked += Settings_Clicked;
             Items.Add(settingsItem);
         }
@@ -99,7 +99,7 @@ namespace MoviePedia
             {
                 Route = route,
                 Style = (Style)FindResource("BaseStyle"),
-                Icon = CreateIcon(iconKey),
+                Icon = (ImageSource)(string)FindResource(iconKey),
                 FlyoutDisplayOptions = FlyoutDisplayOptions.AsSingleItem
             };
             item.SetBinding(BaseShellItem.TitleProperty, Translate(title));
@@ -112,18 +112,13 @@ namespace MoviePedia
             var content = new ShellContent { Route = route };
             content.SetBinding(BaseShellItem.TitleProperty, Translate(title));
             content.ContentTemplate = new DataTemplate(pageType);
-            content.Icon = CreateIcon(glyphKey);
-            return content;
-        }
 
-        // The resource keys hold glyph strings of the FontIcons font, drawn as font images.
-        private FontImageSource CreateIcon(string glyphKey)
-        {
             var icon = new FontImageSource();
             icon.SetDynamicResource(FontImageSource.ColorProperty, "Gray-600");
             icon.FontFamily = "FontIcons";
             icon.Glyph = (string)FindResource(glyphKey);
-            return icon;
+            content.Icon = icon;
+            return content;
         }
 
         private async void Settings_Clicked(object sender, EventArgs e)

@@ -329,14 +329,22 @@ namespace AndroidHost
                 Line(1, "header:");
                 Walk(header, 2);
             }
-            foreach (var item in shell.Items.Where(i => i.FlyoutItemIsVisible))
+            // Each entry is drawn through the shell's ItemTemplate, or its MenuItemTemplate for a menu item.
+            var controller = (IShellController)shell;
+            foreach (var entry in controller.GenerateFlyoutGrouping().SelectMany(group => group))
             {
+                var item = (ShellItem)entry;
                 var current = item == shell.CurrentItem ? " *" : "";
-                Line(1, Number(item, () => ((IShellController)shell).OnFlyoutItemSelected(item)) + " " + item.Title + current);
+                Line(1, Number(entry, () => controller.OnFlyoutItemSelected(entry)) + (entry is IMenuItemController ? " menu item" : " flyout item") + current);
+                var made = (Element)controller.GetFlyoutItemDataTemplate(entry).CreateContent();
+                made.BindingContext = entry;
+                made.Parent = shell;
+                itemViews.Add(made);
+                Walk(made, 2);
                 foreach (var content in item.Items.SelectMany(s => s.Items))
                 {
                     var mark = current != "" && content == item.CurrentItem?.CurrentItem ? " *" : "";
-                    Line(2, Number(content, () => ((IShellController)shell).OnFlyoutItemSelected(content)) + " " + content.Title + mark);
+                    Line(2, Number(content, () => controller.OnFlyoutItemSelected(content)) + " " + content.Title + mark);
                 }
             }
             if (shell.FlyoutFooter is View footer)

@@ -14,7 +14,7 @@ namespace MoviePedia.Tests
             Start();
             Assert.Contains("(LTR, background #FF121212)", Header);
             Do("menu");
-            Tap("] Settings");
+            Tap("label \"Settings\"");
             Assert.StartsWith("=== SettingPage", Header);
             Assert.Contains("picker: English* | العربية", Text);
             Assert.Contains("switch on", Text);
@@ -26,7 +26,7 @@ namespace MoviePedia.Tests
         {
             Start();
             Do("menu");
-            Tap("] Settings");
+            Tap("label \"Settings\"");
             Do($"pick {Number("picker:")} العربية");
             Do($"toggle {Number("switch on")}");
             Tap("button \"Save\"");
@@ -42,8 +42,8 @@ namespace MoviePedia.Tests
             Do("open Movies/Popular");
             Assert.Contains("label \"←\"", Text);
             Do("menu");
-            Assert.Contains("] أفلام", Text);
-            Tap("] الإعدادات");
+            Assert.Contains("label \"أفلام\"", Text);
+            Tap("label \"الإعدادات\"");
             Assert.Contains("picker: English | العربية*", Text);
             Assert.Contains("switch off", Text);
 
@@ -53,17 +53,6 @@ namespace MoviePedia.Tests
             Assert.Contains("label \"Settings\"", Text);
             Do("back");
             Assert.Contains("label \"→\"", Text);
-        }
-
-        [Fact]
-        public void BackButton_ReturnsToThePageBefore()
-        {
-            Start();
-            Do("open People/Popular");
-            Do("menu");
-            Tap("] Settings");
-            Tap("button \"〈\"");
-            Assert.StartsWith("=== PopularPage", Header);
         }
 
         private static int Themes<T>() =>

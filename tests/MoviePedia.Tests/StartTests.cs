@@ -14,30 +14,35 @@ namespace MoviePedia.Tests
             Assert.Contains("image header.jpg", Text);
             Assert.Contains("Powered by TMDB", Text);
             Assert.Contains("image tmdb.png", Text);
-            foreach (var title in new[]
-            {
-                "Movies", "Now Playing", "Popular", "Upcoming", "Top Rated", "Search",
-                "TV Shows", "Airing Today", "On TV", "People", "Settings"
-            })
+            foreach (var (glyph, title) in new[] { ("Film", "Movies"), ("Tv", "TV Shows"), ("ImagePortrait", "People"), ("Sliders", "Settings") })
+                Assert.Matches($"\\] (flyout|menu) item.*\n\\s*label <{glyph}>\n\\s*label \"{title}\"", Text);
+            foreach (var title in new[] { "Now Playing", "Popular", "Upcoming", "Top Rated", "Search", "Airing Today", "On TV" })
                 Assert.Contains("] " + title, Text);
         }
 
         [Fact]
-        public void EveryShellPage_LoadsItsXamlAndList()
+        public void EveryShellPage_LoadsItsXamlAndItsOwnList()
         {
             Start();
-            foreach (var (route, page) in new[]
+            foreach (var (route, page, items, first) in new[]
             {
-                ("Movies/NowPlaying", "NowPlayingPage"), ("Movies/Popular", "PopularPage"), ("Movies/UpComing", "UpComingPage"),
-                ("Movies/TopRated", "TopRatedPage"), ("Movies/Search", "SearchPage"),
-                ("TvShows/AiringToDay", "AiringTodayPage"), ("TvShows/Popular", "PopularPage"), ("TvShows/OnTV", "OnTheAirPage"),
-                ("TvShows/TopRated", "TopRatedPage"), ("TvShows/Search", "SearchPage"),
-                ("People/Popular", "PopularPage"), ("People/Search", "SearchPage")
+                ("Movies/NowPlaying", "NowPlayingPage", 15, "THE LAST PASTRY CHEF"), ("Movies/Popular", "PopularPage", 46, "BLUE COMET DINER"),
+                ("Movies/UpComing", "UpComingPage", 8, "VELVET CIRCUIT"), ("Movies/TopRated", "TopRatedPage", 38, "GRAVEL SAINTS"),
+                ("TvShows/AiringToDay", "AiringTodayPage", 4, "THE GREENHOUSE CLUB"), ("TvShows/Popular", "PopularPage", 27, "THE LONG TABLE"),
+                ("TvShows/OnTV", "OnTheAirPage", 10, "COPPERLINE"), ("TvShows/TopRated", "TopRatedPage", 27, "NIGHT SHIFT AT PELLOW'S"),
+                ("People/Popular", "PopularPage", 28, "Tobias Fenwright"),
+                ("Movies/Search", "SearchPage", 0, null), ("TvShows/Search", "SearchPage", 0, null), ("People/Search", "SearchPage", 0, null)
             })
             {
                 Do("open " + route);
                 Assert.StartsWith("=== " + page, Header);
-                Assert.Contains("list ", Text);
+                if (first == null)
+                {
+                    Assert.Contains("list 0 items", Text);
+                    continue;
+                }
+                Assert.Contains($"label \"{items} items\"", Text);
+                Assert.Matches($"- item 1\n.*\n\\s*(image .*\n\\s*)?label \"{first}\"", Text);
             }
         }
     }
