@@ -87,6 +87,9 @@ namespace MoviePedia.Tests
 
         protected int Count(string pattern) => Regex.Matches(Text, pattern).Count;
 
+        /// <summary>The item count of each list on the screen, top to bottom.</summary>
+        protected int[] ListSizes() => Regex.Matches(Text, @"list (\d+) items").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+
         protected string Header => Text.Split('\n').First(l => l.StartsWith("==="));
 
         private static int Indent(string line) => line.Length - line.TrimStart().Length;

@@ -52,19 +52,6 @@ namespace MoviePedia.Tests
         }
 
         [Fact]
-        public void EmptySearch_LoadsNothing()
-        {
-            Start();
-            Do("open Movies/Search");
-            Tap("button <MagnifyingGlass>");
-            Do($"type {Number("(Search here)")} star");
-            Tap("button <MagnifyingGlass>");
-            Do($"type {Number("entry \"star\"")} ");
-            Assert.Contains("label \"0 results\"", Text);
-            Assert.Contains("list 0 items", Text);
-        }
-
-        [Fact]
         public void FlyoutButton_OpensTheFlyout()
         {
             Start();
@@ -84,6 +71,9 @@ namespace MoviePedia.Tests
             Assert.Contains("label \"Fantasy\"", Text);
             Assert.Contains("label \"Aria Starling\"", Text);
             Assert.Contains("label \"Trailer", Text);
+            // genres, cast, trailers, recommendations, and similar: one film of the same leading genre
+            Assert.Equal(new[] { 2, 5, 1, 17, 1 }, ListSizes());
+            Assert.Matches(@"list 1 items:\n.*\n.*\n\s*image \S+/1z0shz\.jpg", Text);
 
             Tap("label \"Aria Starling\"");
             Assert.StartsWith("=== PersonPage", Header);

@@ -36,6 +36,9 @@ namespace MoviePedia.Tests
             TapBelow("- item 1");
             Assert.StartsWith("=== PersonPage", Header);
             Assert.Contains("label \"Popularity ", Text);
+            // images (the profile first), then the movie roles
+            Assert.Equal(new[] { 2, 3 }, ListSizes());
+            Assert.Matches(@"list 2 items:\n.*\n\s*image \S+/kxwnre\.jpg\n.*\n\s*image \S+/k8pk3y\.jpg", Text);
 
             Tap("tap Image");
             Assert.StartsWith("=== MoviePage", Header);

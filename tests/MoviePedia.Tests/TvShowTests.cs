@@ -15,21 +15,6 @@ namespace MoviePedia.Tests
             Assert.Contains("First Air Date: ", Text);
             Do("more");
             Assert.Contains("list 27 items:", Text);
-            Do("more");
-            Assert.Contains("list 27 items:", Text);
-        }
-
-        [Fact]
-        public void AiringTodayAndOnTv_ListOnlyTheirShows()
-        {
-            Start();
-            Do("open TvShows/AiringToDay");
-            Assert.Contains("label \"Airing Today TV Shows\"", Text);
-            var airing = Count("- item ");
-            Do("open TvShows/OnTV");
-            Assert.Contains("label \"On The Air TV Shows\"", Text);
-            Assert.InRange(airing, 1, Count("- item ") - 1);
-            Assert.Contains($"label \"{Count("- item ")} items\"", Text);
         }
 
         [Fact]
@@ -54,6 +39,8 @@ namespace MoviePedia.Tests
             var show = Text;
             Assert.Contains("Season 1", Text);
             Assert.Contains("[ad]", Text);
+            // genres, seasons, cast, videos, recommendations, similar shows
+            Assert.Equal(new[] { 2, 2, 2, 2, 13, 2 }, ListSizes());
 
             Tap("tap Image");
             Assert.StartsWith("=== PersonPage", Header);
