@@ -22,7 +22,6 @@ namespace Syncfusion.XForms.Buttons
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(SfButton), null);
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(SfButton), null);
         public static readonly BindableProperty IsCheckedProperty = BindableProperty.Create(nameof(IsChecked), typeof(bool), typeof(SfButton), false, BindingMode.TwoWay);
-        public static readonly BindableProperty IsCheckableProperty = BindableProperty.Create(nameof(IsCheckable), typeof(bool), typeof(SfButton), false);
 
         public event EventHandler Clicked;
 
@@ -52,11 +51,9 @@ namespace Syncfusion.XForms.Buttons
 
         public bool IsChecked { get => (bool)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
 
-        public bool IsCheckable { get => (bool)GetValue(IsCheckableProperty); set => SetValue(IsCheckableProperty, value); }
-
         /// <summary>
-        /// The tap: when enabled, raises Clicked, toggles IsChecked if IsCheckable, then runs
-        /// Command with CommandParameter if it can execute.
+        /// The tap: when enabled, raises Clicked, then runs Command with CommandParameter if it
+        /// can execute.
         /// </summary>
         public void RaiseClicked()
         {
@@ -65,10 +62,6 @@ namespace Syncfusion.XForms.Buttons
                 return;
             }
             Clicked?.Invoke(this, EventArgs.Empty);
-            if (IsCheckable)
-            {
-                IsChecked = !IsChecked;
-            }
             var command = Command;
             var parameter = CommandParameter;
             if (command != null && command.CanExecute(parameter))
@@ -82,11 +75,6 @@ namespace Syncfusion.XForms.Buttons
     {
         public static readonly BindableProperty CheckedColorProperty = BindableProperty.Create(nameof(CheckedColor), typeof(Color), typeof(SfCheckBox), Color.Default);
         public static readonly BindableProperty UncheckedColorProperty = BindableProperty.Create(nameof(UncheckedColor), typeof(Color), typeof(SfCheckBox), Color.Default);
-
-        public SfCheckBox()
-        {
-            IsCheckable = true;
-        }
 
         public Color CheckedColor { get => (Color)GetValue(CheckedColorProperty); set => SetValue(CheckedColorProperty, value); }
 

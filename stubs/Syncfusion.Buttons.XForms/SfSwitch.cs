@@ -6,8 +6,7 @@ namespace Syncfusion.XForms.Buttons
     public enum SwitchType
     {
         Default,
-        Cupertino,
-        Material
+        Cupertino
     }
 
     public class SfSwitch : View

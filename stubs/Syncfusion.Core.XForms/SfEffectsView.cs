@@ -7,10 +7,7 @@ namespace Syncfusion.XForms.EffectsView
     {
         None,
         Ripple,
-        Scale,
-        Highlight,
-        Selection,
-        Rotation
+        Scale
     }
 
     public class SfEffectsView : ContentView

@@ -26,18 +26,13 @@ namespace Xamarin.CommunityToolkit.Helpers
             }
         }
 
-        public string this[string text] => GetValue(text);
+        /// <summary>The string for <paramref name="text"/> in CurrentCulture, or the key itself when there is none.</summary>
+        public string this[string text] => resourceManager?.GetString(text, CurrentCulture) ?? text;
 
         public void Init(ResourceManager resource)
         {
             resourceManager = resource;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
-        }
-
-        /// <summary>The string for <paramref name="text"/> in CurrentCulture, or the key itself when there is none.</summary>
-        public string GetValue(string text)
-        {
-            return resourceManager?.GetString(text, CurrentCulture) ?? text;
         }
     }
 }

@@ -8,15 +8,6 @@ namespace Xamarin.CommunityToolkit.ObjectModel
 {
     public class ObservableRangeCollection<T> : ObservableCollection<T>
     {
-        public ObservableRangeCollection()
-        {
-        }
-
-        public ObservableRangeCollection(IEnumerable<T> collection)
-            : base(collection)
-        {
-        }
-
         /// <summary>Adds the items, then raises one Reset.</summary>
         public void AddRange(IEnumerable<T> collection)
         {
