@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TMDbLib.Objects.Exceptions;
 using TMDbLib.Objects.General;
 using TMDbLib.Objects.Movies;
 using TMDbLib.Objects.People;
@@ -22,62 +20,59 @@ namespace TMDbLib.Client
         private readonly string _apiKey;
         private readonly HttpClient _http;
 
-        // Only language, page, query and append_to_response are sent; the other filters are accepted and left out.
-
         /// <summary>The environment variable TMDB_BASE_URL (scheme, host and port), when set, replaces TMDb's address.</summary>
-        public TMDbClient(string apiKey, bool useSsl = true, string baseUrl = "api.themoviedb.org")
+        public TMDbClient(string apiKey)
         {
             _apiKey = apiKey;
             string root = Environment.GetEnvironmentVariable("TMDB_BASE_URL");
             if (string.IsNullOrWhiteSpace(root))
             {
-                root = (useSsl ? "https://" : "http://") + baseUrl;
+                root = "https://api.themoviedb.org";
             }
             _http = new HttpClient { BaseAddress = new Uri(root.TrimEnd('/') + "/3/") };
         }
 
-        public Task<SearchContainer<SearchMovie>> GetMovieNowPlayingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchMovie>>("movie/now_playing", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMovieNowPlayingListAsync(string language = null, int page = 0)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/now_playing", "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchMovie>> GetMoviePopularListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchMovie>>("movie/popular", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMoviePopularListAsync(string language = null, int page = 0)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/popular", "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchMovie>> GetMovieTopRatedListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchMovie>>("movie/top_rated", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMovieTopRatedListAsync(string language = null, int page = 0)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/top_rated", "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchMovie>> GetMovieUpcomingListAsync(string language = null, int page = 0, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchMovie>>("movie/upcoming", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchMovie>> GetMovieUpcomingListAsync(string language = null, int page = 0)
+            => GetAsync<SearchContainer<SearchMovie>>("movie/upcoming", "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchMovie>> SearchMovieAsync(string query, string language, int page = 0, bool includeAdult = false, int year = 0, string region = null, int primaryReleaseYear = 0, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchMovie>>("search/movie", cancellationToken, "language", language, "page", Page(page), "query", query);
+        public Task<SearchContainer<SearchMovie>> SearchMovieAsync(string query, string language, int page = 0)
+            => GetAsync<SearchContainer<SearchMovie>>("search/movie", "language", language, "page", Page(page), "query", query);
 
-        public Task<Movie> GetMovieAsync(int movieId, string language, string includeImageLanguage = null, MovieMethods extraMethods = MovieMethods.Undefined, CancellationToken cancellationToken = default)
-            => GetAsync<Movie>("movie/" + movieId, cancellationToken, "language", language, "append_to_response", Append(extraMethods));
+        public Task<Movie> GetMovieAsync(int movieId, string language, MovieMethods extraMethods = MovieMethods.Undefined)
+            => GetAsync<Movie>("movie/" + movieId, "language", language, "append_to_response", Append(extraMethods));
 
-        public Task<SearchContainer<SearchTv>> GetTvShowPopularAsync(int page = -1, string language = null, CancellationToken cancellationToken = default)
-            => GetTvShowListAsync(TvShowListType.Popular, language, page, null, cancellationToken);
+        public Task<SearchContainer<SearchTv>> GetTvShowPopularAsync(int page = -1, string language = null)
+            => GetTvShowListAsync(TvShowListType.Popular, language, page);
 
-        public Task<SearchContainer<SearchTv>> GetTvShowTopRatedAsync(int page = -1, string language = null, CancellationToken cancellationToken = default)
-            => GetTvShowListAsync(TvShowListType.TopRated, language, page, null, cancellationToken);
+        public Task<SearchContainer<SearchTv>> GetTvShowTopRatedAsync(int page = -1, string language = null)
+            => GetTvShowListAsync(TvShowListType.TopRated, language, page);
 
-        public Task<SearchContainer<SearchTv>> GetTvShowListAsync(TvShowListType list, string language, int page = 0, string timezone = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchTv>>("tv/" + Snake(list.ToString()), cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchTv>> GetTvShowListAsync(TvShowListType list, string language, int page = 0)
+            => GetAsync<SearchContainer<SearchTv>>("tv/" + Snake(list.ToString()), "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchTv>> SearchTvShowAsync(string query, string language, int page = 0, bool includeAdult = false, int firstAirDateYear = 0, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchTv>>("search/tv", cancellationToken, "language", language, "page", Page(page), "query", query);
+        public Task<SearchContainer<SearchTv>> SearchTvShowAsync(string query, string language, int page = 0)
+            => GetAsync<SearchContainer<SearchTv>>("search/tv", "language", language, "page", Page(page), "query", query);
 
-        public Task<TvShow> GetTvShowAsync(int id, TvShowMethods extraMethods = TvShowMethods.Undefined, string language = null, string includeImageLanguage = null, CancellationToken cancellationToken = default)
-            => GetAsync<TvShow>("tv/" + id, cancellationToken, "language", language, "append_to_response", Append(extraMethods));
+        public Task<TvShow> GetTvShowAsync(int id, TvShowMethods extraMethods = TvShowMethods.Undefined, string language = null)
+            => GetAsync<TvShow>("tv/" + id, "language", language, "append_to_response", Append(extraMethods));
 
-        public Task<SearchContainer<SearchPerson>> GetPersonPopularListAsync(int page = 0, string language = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchPerson>>("person/popular", cancellationToken, "language", language, "page", Page(page));
+        public Task<SearchContainer<SearchPerson>> GetPersonPopularListAsync(int page = 0, string language = null)
+            => GetAsync<SearchContainer<SearchPerson>>("person/popular", "language", language, "page", Page(page));
 
-        public Task<SearchContainer<SearchPerson>> SearchPersonAsync(string query, string language, int page = 0, bool includeAdult = false, string region = null, CancellationToken cancellationToken = default)
-            => GetAsync<SearchContainer<SearchPerson>>("search/person", cancellationToken, "language", language, "page", Page(page), "query", query,
-                "include_adult", includeAdult ? "true" : null);
+        public Task<SearchContainer<SearchPerson>> SearchPersonAsync(string query, string language, int page = 0)
+            => GetAsync<SearchContainer<SearchPerson>>("search/person", "language", language, "page", Page(page), "query", query);
 
-        public Task<Person> GetPersonAsync(int personId, string language, PersonMethods extraMethods = PersonMethods.Undefined, CancellationToken cancellationToken = default)
-            => GetAsync<Person>("person/" + personId, cancellationToken, "language", language, "append_to_response", Append(extraMethods));
+        public Task<Person> GetPersonAsync(int personId, string language, PersonMethods extraMethods = PersonMethods.Undefined)
+            => GetAsync<Person>("person/" + personId, "language", language, "append_to_response", Append(extraMethods));
 
         public void Dispose()
         {
@@ -85,7 +80,7 @@ namespace TMDbLib.Client
         }
 
         /// <summary>Sends GET {base}/3/{path}?api_key=..&amp;name=value.. (pairs with a null value are left out) and reads the JSON answer.</summary>
-        private async Task<T> GetAsync<T>(string path, CancellationToken cancellationToken, params string[] pairs)
+        private async Task<T> GetAsync<T>(string path, params string[] pairs)
         {
             var url = new StringBuilder(path).Append("?api_key=").Append(Uri.EscapeDataString(_apiKey ?? ""));
             for (int i = 0; i < pairs.Length; i += 2)
@@ -96,21 +91,17 @@ namespace TMDbLib.Client
                 }
             }
 
-            using (HttpResponseMessage response = await _http.GetAsync(url.ToString(), cancellationToken).ConfigureAwait(false))
+            using (HttpResponseMessage response = await _http.GetAsync(url.ToString()).ConfigureAwait(false))
             {
                 string body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                 if (!response.IsSuccessStatusCode)
                 {
                     string message = StatusMessage(body) ?? response.ReasonPhrase;
-                    switch (response.StatusCode)
+                    if (response.StatusCode == HttpStatusCode.Unauthorized)
                     {
-                        case HttpStatusCode.Unauthorized:
-                            throw new UnauthorizedAccessException(message);
-                        case HttpStatusCode.NotFound:
-                            throw new NotFoundException(message);
-                        default:
-                            throw new GeneralHttpException(response.StatusCode, message);
+                        throw new UnauthorizedAccessException(message);
                     }
+                    throw new HttpRequestException(message);
                 }
                 return JsonConvert.DeserializeObject<T>(body);
             }
