@@ -15,18 +15,11 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         /// <summary>Every address the app asked the device to open, oldest first.</summary>
         public static List<Uri> OpenedUris { get; } = new List<Uri>();
 
         /// <summary>Alerts on screen waiting for an answer (answer with AlertArguments.SetResult, then remove).</summary>
         public static List<AlertArguments> Alerts { get; } = new List<AlertArguments>();
-
-        /// <summary>Action sheets on screen waiting for a choice.</summary>
-        public static List<ActionSheetArguments> ActionSheets { get; } = new List<ActionSheetArguments>();
-
-        public static bool QuitRequested { get; internal set; }
 
         public static void Init(Activity activity, Bundle bundle)
         {
@@ -38,7 +31,6 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, SystemResources>();
             // Scans the loaded assemblies for [assembly: Dependency] and effects, as Android's Init does (no renderers here).
             Registrar.RegisterAll(Array.Empty<Type>());
-            IsInitialized = true;
         }
 
         sealed class AndroidPlatformServices : IPlatformServices
@@ -110,7 +102,9 @@ namespace Xamarin.Forms
                 }), null, interval, interval);
             }
 
-            public void QuitApplication() => QuitRequested = true;
+            public void QuitApplication()
+            {
+            }
 
             public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
             {

@@ -16,8 +16,6 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The activity whose application is on screen.</summary>
         public static FormsAppCompatActivity Current => loaded;
 
-        public Application Application => application;
-
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -28,14 +26,11 @@ namespace Xamarin.Forms.Platform.Android
             if (loaded != null)
             {
                 MessagingCenter.Unsubscribe<Page, AlertArguments>(loaded, Page.AlertSignalName);
-                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(loaded, Page.ActionSheetSignalName);
             }
             loaded = this;
             // Dialogs of an earlier activity close with it, so whatever awaited them ends.
             Forms.Alerts.ForEach(a => a.SetResult(false));
-            Forms.ActionSheets.ForEach(a => a.SetResult(null));
             Forms.Alerts.Clear();
-            Forms.ActionSheets.Clear();
             this.application = application;
             Application.SetCurrentApplication(application);
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) =>
@@ -45,17 +40,8 @@ namespace Xamarin.Forms.Platform.Android
                     Forms.Alerts.Add(args);
                 }
             });
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) =>
-            {
-                if (IsShown(page))
-                {
-                    Forms.ActionSheets.Add(args);
-                }
-            });
-            MainLooper.WaitingForUser = () => Forms.Alerts.Count + Forms.ActionSheets.Count;
+            MainLooper.WaitingForUser = () => Forms.Alerts.Count;
             application.PropertyChanged += OnApplicationPropertyChanged;
-            application.ModalPushed += (_, __) => MainLooper.Post(UpdatePages);
-            application.ModalPopped += (_, __) => MainLooper.Post(UpdatePages);
             ShowMainPage();
         }
 
@@ -127,10 +113,6 @@ namespace Xamarin.Forms.Platform.Android
                 {
                     page.IsPlatformEnabled = true;
                 }
-            }
-            foreach (var page in main.Navigation.ModalStack)
-            {
-                page.IsPlatformEnabled = true;
             }
         }
     }

@@ -23,18 +23,7 @@ namespace Android.OS
         /// <summary>How many outstanding operations are only waiting for the user (alerts, popups).</summary>
         public static Func<int> WaitingForUser { get; set; } = () => 0;
 
-        public static Thread Thread
-        {
-            get
-            {
-                Start();
-                return thread;
-            }
-        }
-
         public static bool IsMainThread => Thread.CurrentThread == thread;
-
-        public static int OutstandingOperations => Volatile.Read(ref operations);
 
         public static void Start()
         {
@@ -73,15 +62,6 @@ namespace Android.OS
                 return func();
             }
             return InvokeAsync(func).GetAwaiter().GetResult();
-        }
-
-        public static Task InvokeAsync(Action action)
-        {
-            return InvokeAsync<object>(() =>
-            {
-                action();
-                return null;
-            });
         }
 
         public static Task<T> InvokeAsync<T>(Func<T> func)

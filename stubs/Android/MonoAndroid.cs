@@ -14,9 +14,7 @@ namespace Android.Views
     public enum LayoutDirection
     {
         Ltr = 0,
-        Rtl = 1,
-        Inherit = 2,
-        Locale = 3
+        Rtl = 1
     }
 
     public class View
@@ -49,8 +47,6 @@ namespace Android.App
     public sealed class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
-        public string Icon { get; set; }
-        public string Theme { get; set; }
         public bool MainLauncher { get; set; }
         public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
     }

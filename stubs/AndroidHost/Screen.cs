@@ -36,25 +36,20 @@ namespace AndroidHost
 
         public Activity Activity { get; private set; }
 
-        /// <summary>Starts the [Activity(MainLauncher = true)] activity of the app (MoviePedia.Droid unless given).</summary>
-        public static Screen Start(Assembly appAssembly = null)
+        /// <summary>Starts the [Activity(MainLauncher = true)] activity of MoviePedia.Droid.</summary>
+        public static Screen Start()
         {
-            appAssembly ??= Assembly.Load("MoviePedia.Droid");
-            var type = appAssembly.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var type = Assembly.Load("MoviePedia.Droid").GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             var screen = new Screen();
             MainLooper.Invoke(() =>
             {
-                foreach (var popup in PopupHost.Open.ToList())
-                {
-                    (popup as Popup)?.Dismiss(null);
-                }
                 PopupHost.Open.Clear();
                 screen.urisShown = Forms.OpenedUris.Count;
                 screen.errorsShown = MainLooper.Errors.Count;
                 screen.Activity = (Activity)Activator.CreateInstance(type);
                 screen.Activity.PerformCreate(null);
                 screen.Activity.PerformStart();
-                MainLooper.WaitingForUser = () => Forms.Alerts.Count + Forms.ActionSheets.Count + PopupHost.Open.Count;
+                MainLooper.WaitingForUser = () => Forms.Alerts.Count + PopupHost.Open.Count;
             });
             screen.Settle();
             return screen;
@@ -142,10 +137,9 @@ namespace AndroidHost
                     ((IShellController)shell).OnFlyoutItemSelected(element);
                     shell.FlyoutIsPresented = false;
                     return null;
-                case "type" when target is InputView input:
-                    input.Text = arg;
-                    (input as Entry)?.SendCompleted();
-                    (input as Editor)?.SendCompleted();
+                case "type" when target is Entry entry:
+                    entry.Text = arg;
+                    entry.SendCompleted();
                     return null;
                 case "pick" when target is SfPicker picker:
                     var item = picker.ItemsSource?.Cast<object>().FirstOrDefault(i => string.Equals(ItemText(picker, i), arg, StringComparison.OrdinalIgnoreCase));
@@ -157,9 +151,6 @@ namespace AndroidHost
                     return null;
                 case "toggle" when target is SfSwitch sfSwitch:
                     sfSwitch.IsOn = sfSwitch.IsOn != true;
-                    return null;
-                case "toggle" when target is Switch xfSwitch:
-                    xfSwitch.IsToggled = !xfSwitch.IsToggled;
                     return null;
                 case "more":
                     var list = lists.FirstOrDefault(l => l.RemainingItemsThresholdReachedCommand != null);
@@ -188,15 +179,7 @@ namespace AndroidHost
         {
             if (PopupHost.Open.Count > 0)
             {
-                var popup = PopupHost.Open[PopupHost.Open.Count - 1];
-                if (popup is Popup dismissable)
-                {
-                    dismissable.Dismiss(null);
-                }
-                else
-                {
-                    PopupHost.Open.Remove(popup);
-                }
+                ((Popup)PopupHost.Open[PopupHost.Open.Count - 1]).Dismiss(null);
                 return null;
             }
             if (shell != null && shell.FlyoutIsPresented)
@@ -205,15 +188,6 @@ namespace AndroidHost
                 return null;
             }
             var main = Application.Current?.MainPage;
-            var modal = main?.Navigation.ModalStack.LastOrDefault();
-            if (modal != null)
-            {
-                if (!modal.SendBackButtonPressed())
-                {
-                    main.Navigation.PopModalAsync();
-                }
-                return null;
-            }
             return main != null && main.SendBackButtonPressed() ? null : "back: nothing to go back to (Android would leave the app)";
         }
 
@@ -280,14 +254,6 @@ namespace AndroidHost
                 }
                 Line(1, Number(null, () => Answer(alert, false)) + " " + alert.Cancel);
             }
-            foreach (var sheet in Forms.ActionSheets.ToList())
-            {
-                Line(0, $"actions {Q(sheet.Title)}:");
-                foreach (var choice in new[] { sheet.Destruction, sheet.Cancel }.Concat(sheet.Buttons ?? Enumerable.Empty<string>()).Where(c => c != null))
-                {
-                    Line(1, Number(null, () => { Forms.ActionSheets.Remove(sheet); sheet.SetResult(choice); }) + " " + choice);
-                }
-            }
             for (; urisShown < Forms.OpenedUris.Count; urisShown++)
             {
                 Line(0, "opened " + Forms.OpenedUris[urisShown]);
@@ -312,8 +278,7 @@ namespace AndroidHost
 
         static Page CurrentPage(Page main)
         {
-            var modal = main?.Navigation.ModalStack.LastOrDefault();
-            var page = modal ?? (main is Shell shell ? shell.CurrentPage ?? shell : main);
+            var page = main is Shell shell ? shell.CurrentPage ?? shell : main;
             while (page is IPageContainer<Page> container && !(page is Shell) && container.CurrentPage != null)
             {
                 page = container.CurrentPage;
@@ -375,22 +340,14 @@ namespace AndroidHost
                 case Label label:
                     Line(depth, "label " + Q(LabelText(label)));
                     return;
-                case Button button:
-                    Line(depth, Number(button, button.SendClicked) + " button " + Q(button.Text));
-                    return;
                 case SfButton sfButton:
                     Line(depth, Number(sfButton, sfButton.RaiseClicked) + " button " + Q(sfButton.Text) + (sfButton.IsChecked ? " (checked)" : ""));
                     return;
-                case Entry or Editor:
-                    var input = (InputView)element;
-                    var placeholder = (element as Entry)?.Placeholder ?? (element as Editor)?.Placeholder;
-                    Line(depth, Number(input, null) + " entry " + (string.IsNullOrEmpty(input.Text) ? $"({placeholder})" : Q(input.Text)));
+                case Entry entry:
+                    Line(depth, Number(entry, null) + " entry " + (string.IsNullOrEmpty(entry.Text) ? $"({entry.Placeholder})" : Q(entry.Text)));
                     return;
                 case SfSwitch sfSwitch:
                     Line(depth, Number(sfSwitch, null) + " switch " + (sfSwitch.IsOn == true ? "on" : "off"));
-                    return;
-                case Switch xfSwitch:
-                    Line(depth, Number(xfSwitch, null) + " switch " + (xfSwitch.IsToggled ? "on" : "off"));
                     return;
                 case SfPicker picker:
                     var items = picker.ItemsSource?.Cast<object>().Select(i => ItemText(picker, i) + (Equals(i, picker.SelectedItem) ? "*" : ""));
@@ -438,17 +395,16 @@ namespace AndroidHost
             Line(depth, $"list {items.Count} items" + (items.Count > 0 ? ":" : ""));
             for (var i = 0; i < items.Count; i++)
             {
-                var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate(items[i], list) : template;
-                Line(depth + 1, $"- item {i + 1}" + (chosen == null ? ": " + Q(items[i]?.ToString()) : ""));
-                if (chosen == null)
+                Line(depth + 1, $"- item {i + 1}" + (template == null ? ": " + Q(items[i]?.ToString()) : ""));
+                if (template == null)
                 {
                     continue;
                 }
-                var made = (Element)chosen.CreateContent();
+                var made = (Element)template.CreateContent();
                 made.BindingContext = items[i];
                 made.Parent = list;
                 itemViews.Add(made);
-                Walk(made is ViewCell cell ? cell.View : made, depth + 2);
+                Walk(made, depth + 2);
             }
         }
 
