@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace MoviePedia.Controls
 {
     /// <summary>
-    /// An editor drawn without the platform's underline.
+    /// An editor that the pages use where no border is wanted; it adds nothing to Editor.
     /// </summary>
     public class BorderlessEditor : Editor
     {

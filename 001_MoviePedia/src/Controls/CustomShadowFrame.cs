@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace MoviePedia.Controls
 {
     /// <summary>
-    /// A frame with a configurable border and shadow; the platform draws the shadow from these values.
+    /// A frame that holds the border and shadow values the pages set (radius, border width, shadow offset and opacity).
     /// </summary>
     public class CustomShadowFrame : Frame
     {

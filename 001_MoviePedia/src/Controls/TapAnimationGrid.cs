@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace MoviePedia.Controls
 {
     /// <summary>
-    /// A grid whose background animates when it is tapped, if Tapped is set.
+    /// A grid that holds the Tapped flag the pages set.
     /// </summary>
     public class TapAnimationGrid : Grid
     {
