@@ -301,11 +301,7 @@ namespace AndroidHost
                 var item = (ShellItem)entry;
                 var current = item == shell.CurrentItem ? " *" : "";
                 Line(1, Number(entry, () => controller.OnFlyoutItemSelected(entry)) + (entry is IMenuItemController ? " menu item" : " flyout item") + current);
-                var made = (Element)controller.GetFlyoutItemDataTemplate(entry).CreateContent();
-                made.BindingContext = entry;
-                made.Parent = shell;
-                itemViews.Add(made);
-                Walk(made, 2);
+                WalkTemplate(controller.GetFlyoutItemDataTemplate(entry), entry, shell, 2);
                 foreach (var content in item.Items.SelectMany(s => s.Items))
                 {
                     var mark = current != "" && content == item.CurrentItem?.CurrentItem ? " *" : "";
@@ -400,12 +396,18 @@ namespace AndroidHost
                 {
                     continue;
                 }
-                var made = (Element)template.CreateContent();
-                made.BindingContext = items[i];
-                made.Parent = list;
-                itemViews.Add(made);
-                Walk(made, depth + 2);
+                WalkTemplate(template, items[i], list, depth + 2);
             }
+        }
+
+        /// <summary>Makes the template's view for the item, as the platform does for a row, and walks it.</summary>
+        void WalkTemplate(DataTemplate template, object item, Element parent, int depth)
+        {
+            var made = (Element)template.CreateContent();
+            made.BindingContext = item;
+            made.Parent = parent;
+            itemViews.Add(made);
+            Walk(made, depth);
         }
 
         string Number(Element element, Action tap)
