@@ -40,7 +40,6 @@ namespace Xamarin.Forms.Platform.Android
                     Forms.Alerts.Add(args);
                 }
             });
-            MainLooper.WaitingForUser = () => Forms.Alerts.Count;
             application.PropertyChanged += OnApplicationPropertyChanged;
             ShowMainPage();
         }
