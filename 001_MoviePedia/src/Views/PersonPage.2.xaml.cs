@@ -36,12 +36,12 @@ namespace MoviePedia.Views
                     CacheValidity = TimeSpan.FromDays(1)
                 };
                 // OnIdiom converts implicitly to the value for the running device, so phones
-                // request the w300 size and tablets the w500 size. Any other idiom, such as
-                // desktop, gets null, leaving the binding without a format.
+                // request the w300 size and tablets and any other idiom, such as desktop, w500.
                 string imageUrlFormat = new OnIdiom<string>
                 {
                     Phone = "https://image.tmdb.org/t/p/w300/{0}",
-                    Tablet = "https://image.tmdb.org/t/p/w500/{0}"
+                    Tablet = "https://image.tmdb.org/t/p/w500/{0}",
+                    Default = "https://image.tmdb.org/t/p/w500/{0}"
                 };
                 // The FilePath of each ImageData is inserted at {0}; the binding refreshes the Uri
                 // whenever the item changes.

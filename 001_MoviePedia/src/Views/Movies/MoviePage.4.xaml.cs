@@ -42,11 +42,10 @@ namespace MoviePedia.Views.Movies
                     }
                 };
                 image.SetDynamicResource(VisualElement.BackgroundColorProperty, "Gray-200");
-                // Phones get the w300 image size and tablets w500; any other idiom gets a null
-                // format, so the binding passes the bare ProfilePath through unformatted.
+                // Phones get the w300 image size; tablets and every other idiom get w500.
                 string profileFormat = Device.Idiom == TargetIdiom.Phone
                     ? "https://image.tmdb.org/t/p/w300/{0}"
-                    : Device.Idiom == TargetIdiom.Tablet ? "https://image.tmdb.org/t/p/w500/{0}" : null;
+                    : "https://image.tmdb.org/t/p/w500/{0}";
                 // The Uri is bound on the image source, not the Image, so the caching settings
                 // above stay on the same source object for every card.
                 image.Source.SetBinding(UriImageSource.UriProperty, new Binding("ProfilePath", stringFormat: profileFormat));

@@ -38,7 +38,7 @@ namespace MoviePedia.Views.Movies
                 string posterFormat = null;
                 if (Device.Idiom == TargetIdiom.Phone)
                     posterFormat = "https://image.tmdb.org/t/p/w300/{0}";
-                else if (Device.Idiom == TargetIdiom.Tablet)
+                else
                     posterFormat = "https://image.tmdb.org/t/p/w500/{0}";
 
                 var posterSource = new UriImageSource

@@ -51,14 +51,12 @@ namespace MoviePedia.Views.TvShows
                 };
                 poster.SetDynamicResource(VisualElement.BackgroundColorProperty, "Gray-200");
 
-                // Phone posters request the w300 size and tablet posters w500, so the larger
-                // screen gets the larger image.
+                // Phone posters request the w300 size and tablets and every other idiom w500, so
+                // the larger screen gets the larger image.
                 string posterFormat = null;
-                // Only phones and tablets get a format; on any other idiom posterFormat stays
-                // null, so the binding gets no string format.
                 if (Device.Idiom == TargetIdiom.Phone)
                     posterFormat = "https://image.tmdb.org/t/p/w300/{0}";
-                else if (Device.Idiom == TargetIdiom.Tablet)
+                else
                     posterFormat = "https://image.tmdb.org/t/p/w500/{0}";
 
                 // Posters stay cached for one day, so scrolling back through the seasons does not

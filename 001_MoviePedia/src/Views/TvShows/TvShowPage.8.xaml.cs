@@ -24,13 +24,10 @@ namespace MoviePedia.Views.TvShows
                 var poster = new Image { Aspect = Aspect.AspectFill };
                 poster.SetDynamicResource(VisualElement.BackgroundColorProperty, "Gray-200");
 
-                // Only phone and tablet get a poster size; on any other idiom the format is null,
-                // so the binding passes PosterPath through unformatted as the URI.
+                // Phones get the w300 poster size; tablets and every other idiom get w500.
                 string posterFormat = Device.Idiom == TargetIdiom.Phone
                     ? "https://image.tmdb.org/t/p/w300/{0}"
-                    : Device.Idiom == TargetIdiom.Tablet
-                        ? "https://image.tmdb.org/t/p/w500/{0}"
-                        : null;
+                    : "https://image.tmdb.org/t/p/w500/{0}";
 
                 var posterSource = new UriImageSource
                 {
