@@ -40,7 +40,6 @@ namespace MoviePedia.Views
                 string imageUrlFormat = new OnIdiom<string>
                 {
                     Phone = "https://image.tmdb.org/t/p/w300/{0}",
-                    Tablet = "https://image.tmdb.org/t/p/w500/{0}",
                     Default = "https://image.tmdb.org/t/p/w500/{0}"
                 };
                 // The FilePath of each ImageData is inserted at {0}; the binding refreshes the Uri

@@ -43,7 +43,6 @@ namespace MoviePedia.Views
                 string posterFormat = new OnIdiom<string>
                 {
                     Phone = "https://image.tmdb.org/t/p/w300/{0}",
-                    Tablet = "https://image.tmdb.org/t/p/w500/{0}",
                     Default = "https://image.tmdb.org/t/p/w500/{0}"
                 };
                 // The URI is bound, not set, so the image follows whichever MovieRole the card is

@@ -31,7 +31,7 @@ namespace MoviePedia.Views.Movies
 			UriImageSource posterSource = new UriImageSource {CachingEnabled = true, CacheValidity = new TimeSpan(10, 0, 0, 0)};
 			// OnIdiom converts implicitly to a string for the current device, so phones request
 			// the w300 poster and tablets w500; PosterPath fills {0}.
-			string posterFormat = new OnIdiom<string> {Phone = "https://image.tmdb.org/t/p/w300/{0}", Tablet = "https://image.tmdb.org/t/p/w500/{0}", Default = "https://image.tmdb.org/t/p/w500/{0}"};
+			string posterFormat = new OnIdiom<string> {Phone = "https://image.tmdb.org/t/p/w300/{0}", Default = "https://image.tmdb.org/t/p/w500/{0}"};
 			posterSource.SetBinding(UriImageSource.UriProperty, new Binding("PosterPath", stringFormat: posterFormat));
 			posterImage.Source = posterSource;
 

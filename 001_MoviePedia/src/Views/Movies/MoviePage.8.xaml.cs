@@ -35,7 +35,7 @@ namespace MoviePedia.Views.Movies
                 };
                 poster.SetDynamicResource(VisualElement.BackgroundColorProperty, "Gray-200");
 
-                string posterFormat = null;
+                string posterFormat;
                 if (Device.Idiom == TargetIdiom.Phone)
                     posterFormat = "https://image.tmdb.org/t/p/w300/{0}";
                 else

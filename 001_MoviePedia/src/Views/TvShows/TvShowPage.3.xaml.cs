@@ -53,7 +53,7 @@ namespace MoviePedia.Views.TvShows
 
                 // Phone posters request the w300 size and tablets and every other idiom w500, so
                 // the larger screen gets the larger image.
-                string posterFormat = null;
+                string posterFormat;
                 if (Device.Idiom == TargetIdiom.Phone)
                     posterFormat = "https://image.tmdb.org/t/p/w300/{0}";
                 else

@@ -32,7 +32,7 @@ namespace MoviePedia.Views.TvShows
                 var photoSource = new UriImageSource { CachingEnabled = true, CacheValidity = TimeSpan.FromDays(10) };
                 // OnIdiom converts implicitly to string, so the format is fixed once per template
                 // load by device idiom: phones request the w300 image size, tablets w500.
-                string photoFormat = new OnIdiom<string> { Phone = "https://image.tmdb.org/t/p/w300/{0}", Tablet = "https://image.tmdb.org/t/p/w500/{0}", Default = "https://image.tmdb.org/t/p/w500/{0}" };
+                string photoFormat = new OnIdiom<string> { Phone = "https://image.tmdb.org/t/p/w300/{0}", Default = "https://image.tmdb.org/t/p/w500/{0}" };
                 // The ProfilePath value fills the {0} slot of the chosen format to build the full
                 // image URI.
                 photoSource.SetBinding(UriImageSource.UriProperty, new Binding("ProfilePath", stringFormat: photoFormat));
