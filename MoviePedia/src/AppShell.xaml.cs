@@ -11,6 +11,7 @@ namespace MoviePedia
     using Xamarin.Forms.Xaml;
     using MyMessagingCenter = Xamarin.Forms.MessagingCenter;
 
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : Shell
     {
         private AppShell shell;
