@@ -16,7 +16,7 @@ namespace MoviePedia.Views.Movies
         /// </summary>
         public MoviePage()
         {
-            // The XAML holds the genre chip template; MoviePage.2 builds the page in code.
+            // The XAML holds the genre chip template; InitializeLayout builds the page in code.
             InitializeComponent();
             InitializeLayout();
             ResultsListView.ItemTemplate = new DataTemplate(() =>

@@ -1,9 +1,0 @@
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
-
-namespace MoviePedia.Views.TvShows
-{
-    public partial class TvShowPage : ContentPage
-    {
-    }
-}
