@@ -24,12 +24,12 @@ namespace MoviePedia.Views
                 };
                 sfEffectsView.SetDynamicResource(SfEffectsView.RippleColorProperty, "Gray-300");
 
-                var sfBorder1 = new SfBorder
+                var sfBorder = new SfBorder
                 {
                     BorderWidth = 1d,
                     CornerRadius = new Thickness(10, 10, 0, 0)
                 };
-                sfBorder1.SetDynamicResource(SfBorder.BorderColorProperty, "Gray-Bg");
+                sfBorder.SetDynamicResource(SfBorder.BorderColorProperty, "Gray-Bg");
 
                 var grid = new Grid();
 
@@ -66,8 +66,8 @@ namespace MoviePedia.Views
 
                 image.GestureRecognizers.Add(tapGestureRecognizer);
                 grid.Children.Add(image);
-                sfBorder1.Content = grid;
-                sfEffectsView.Content = sfBorder1;
+                sfBorder.Content = grid;
+                sfEffectsView.Content = sfBorder;
                 return sfEffectsView;
             }
         }

@@ -64,22 +64,19 @@ namespace MoviePedia.Views.Movies
                 border.Content = image;
                 grid.Children.Add(border, 0, 0);
 
-                // This label is named "character" but shows the actor's Name, and the "name" label
-                // below shows the Character; the variable names are swapped relative to their
-                // bindings.
-                Label character = new Label
+                Label nameLabel = new Label
                 {
                     LineHeight = Device.RuntimePlatform == Device.Android ? 1 : -1,
                     Style = (Style)Application.Current.Resources["SimpleLabelStyle"],
                     LineBreakMode = LineBreakMode.TailTruncation
                 };
-                character.SetBinding(Label.TextProperty, "Name");
-                character.HorizontalOptions = LayoutOptions.Center;
-                character.HorizontalTextAlignment = TextAlignment.Center;
-                character.SetDynamicResource(Label.TextColorProperty, "Gray-900");
-                grid.Children.Add(character, 0, 1);
+                nameLabel.SetBinding(Label.TextProperty, "Name");
+                nameLabel.HorizontalOptions = LayoutOptions.Center;
+                nameLabel.HorizontalTextAlignment = TextAlignment.Center;
+                nameLabel.SetDynamicResource(Label.TextColorProperty, "Gray-900");
+                grid.Children.Add(nameLabel, 0, 1);
 
-                Label name = new Label
+                Label characterLabel = new Label
                 {
                     Style = (Style)Application.Current.Resources["SimpleLabelStyle"],
                     BackgroundColor = (Color)Application.Current.Resources["Gray-100"],
@@ -89,9 +86,9 @@ namespace MoviePedia.Views.Movies
                     LineBreakMode = LineBreakMode.TailTruncation,
                     LineHeight = Device.RuntimePlatform == Device.Android ? 1 : -1
                 };
-                name.SetBinding(Label.TextProperty, "Character");
-                name.SetDynamicResource(Label.TextColorProperty, "Gray-700");
-                grid.Children.Add(name, 0, 2);
+                characterLabel.SetBinding(Label.TextProperty, "Character");
+                characterLabel.SetDynamicResource(Label.TextColorProperty, "Gray-700");
+                grid.Children.Add(characterLabel, 0, 2);
 
                 return grid;
             });

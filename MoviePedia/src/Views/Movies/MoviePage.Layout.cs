@@ -57,11 +57,11 @@ namespace MoviePedia.Views.Movies
             var trailersList = CreateList("TrailerMoviesList", "Name");
             var recommendationsList = CreateList("RecommendationsMoviesList", "Title");
             var similarsList = CreateList("SimilarsMoviesList", "Title");
-            genresList.ItemTemplate = (DataTemplate)Resources["loadDataTemplate"];
+            genresList.ItemTemplate = (DataTemplate)Resources["GenreTemplate"];
             ResultsListView = castList;
-            trailersList.ItemTemplate = new DataTemplate(new x().LoadDataTemplate);
+            trailersList.ItemTemplate = new DataTemplate(new TrailerTemplate().LoadDataTemplate);
             recommendationsList.ItemTemplate = CreateSearchMovieTemplate();
-            similarsList.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            similarsList.ItemTemplate = new DataTemplate(LoadSimilarMovieTemplate);
 
             var busyIndicator = new ActivityIndicator();
             busyIndicator.SetBinding(ActivityIndicator.IsRunningProperty, "IsBusy");

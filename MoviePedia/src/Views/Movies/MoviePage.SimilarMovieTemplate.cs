@@ -16,7 +16,7 @@ namespace MoviePedia.Views.Movies
 		/// Builds one grid tile per film; each call returns a new element tree, so tiles never
 		/// share views or bindings.
 		/// </summary>
-		private object LoadDataTemplate()
+		private object LoadSimilarMovieTemplate()
 		{
 			Grid itemGrid = new Grid {RowSpacing = 6};
 

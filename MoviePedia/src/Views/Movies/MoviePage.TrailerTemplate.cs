@@ -8,7 +8,7 @@ namespace MoviePedia.Views.Movies
 {
     public partial class MoviePage : ContentPage
     {
-        private sealed partial class x
+        private sealed partial class TrailerTemplate
         {
             /// <summary>
             /// Builds one video tile for the movie page's video list; each call returns a fresh

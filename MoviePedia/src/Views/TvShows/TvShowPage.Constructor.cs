@@ -19,7 +19,7 @@ namespace MoviePedia.Views.TvShows
             GenresList.ItemTemplate = CreateNameTemplate();
             SeasonsList.ItemTemplate = CreateSeasonTemplate();
             CastList.ItemTemplate = new DataTemplate(new CastMemberTemplate().LoadDataTemplate);
-            VideosList.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            VideosList.ItemTemplate = new DataTemplate(LoadVideoTemplate);
             RecommendationsList.ItemTemplate = CreateTvShowItemTemplate();
             SimilarList.ItemTemplate = CreateTvShowItemTemplate();
         }

@@ -12,7 +12,7 @@ namespace MoviePedia.Views.TvShows {
     /// </summary>
     public partial class TvShowPage : global::Xamarin.Forms.ContentPage {
         
-        private object LoadDataTemplate() {
+        private object LoadVideoTemplate() {
             object FindStaticResource(string key) {
                 if (Resources != null && Resources.TryGetValue(key, out var pageValue))
                     return pageValue;
