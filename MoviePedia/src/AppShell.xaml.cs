@@ -9,7 +9,6 @@ namespace MoviePedia
     using Xamarin.Forms;
     using Xamarin.Forms.Internals;
     using Xamarin.Forms.Xaml;
-    using MyMessagingCenter = Xamarin.Forms.MessagingCenter;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : Shell
@@ -19,7 +18,7 @@ namespace MoviePedia
         public AppShell()
         {
 #if DEBUG
-            MyMessagingCenter.Subscribe<string>(this, "Credentials_Error", (string message) =>
+            MessagingCenter.Subscribe<string>(this, "Credentials_Error", (string message) =>
             {
                 DisplayAlert("Credentials Error", message, "OK");
             });
