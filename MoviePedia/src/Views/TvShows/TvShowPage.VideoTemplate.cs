@@ -37,7 +37,7 @@ namespace MoviePedia.Views.TvShows {
 
             var thumbnailSource = new UriImageSource();
             thumbnailSource.CachingEnabled = true;
-            thumbnailSource.CacheValidity = new TimeSpan(864000000000L);
+            thumbnailSource.CacheValidity = TimeSpan.FromDays(1);
             thumbnailSource.SetBinding(UriImageSource.UriProperty, new Binding(nameof(Video.Key), stringFormat: "https://img.youtube.com/vi/{0}/0.jpg"));
             thumbnail.SetValue(Image.SourceProperty, thumbnailSource);
 
