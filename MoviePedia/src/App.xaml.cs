@@ -30,13 +30,13 @@ namespace MoviePedia
             LocalizationResourceManager.Current.Init(MoviePedia.Resources.AppResources.ResourceManager);
             // Culture and theme are applied before the shell is created, so its first pages render
             // with the saved settings.
-            initDB();
+            LoadSettings();
             MainPage = new AppShell();
-            // Direction comes from the culture set in initDB, so this must run after it.
+            // Direction comes from the culture set in LoadSettings, so this must run after it.
             if (Device.RuntimePlatform == "Android")
                 DependencyService.Get<ILayoutRenderer>().SetLayoutDirection(LocalizationResourceManager.Current.CurrentCulture.TextInfo.IsRightToLeft);
         }
-        void initDB()
+        void LoadSettings()
         {
             // Falls back to "en" when no language was saved.
             LocalizationResourceManager.Current.CurrentCulture = CultureInfo.GetCultureInfo(Preferences.Get("language", "en"));
