@@ -19,7 +19,7 @@ namespace MoviePedia.Views.Movies
             // The XAML holds the genre chip template; InitializeLayout builds the page in code.
             InitializeComponent();
             InitializeLayout();
-            ResultsListView.ItemTemplate = new DataTemplate(() =>
+            CastListView.ItemTemplate = new DataTemplate(() =>
             {
                 // The star row gives the photo all remaining height, while the two auto rows size
                 // to the two text lines under it.

@@ -15,7 +15,7 @@ namespace MoviePedia.Views.Movies
         private SfButton backButton;
         private SfButton favouriteButton;
         private MTAdView myAds;
-        private SfListView ResultsListView;
+        private SfListView CastListView;
 
         /// <summary>
         /// Builds the page in code; every binding path is relative to BindingContext, so it must
@@ -58,7 +58,7 @@ namespace MoviePedia.Views.Movies
             var recommendationsList = CreateList("RecommendationsMoviesList", "Title");
             var similarsList = CreateList("SimilarsMoviesList", "Title");
             genresList.ItemTemplate = (DataTemplate)Resources["GenreTemplate"];
-            ResultsListView = castList;
+            CastListView = castList;
             trailersList.ItemTemplate = new DataTemplate(new TrailerTemplate().LoadDataTemplate);
             recommendationsList.ItemTemplate = CreateSearchMovieTemplate();
             similarsList.ItemTemplate = new DataTemplate(LoadSimilarMovieTemplate);
